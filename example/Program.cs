@@ -91,7 +91,7 @@ foreach(var message in new[] { "OnClick", "OnMouseDown", "OnClick" })
 {
 	level.gameObject.SendMessage(message);
 	var c = GeneralEventSystem.Instance.LevelConfig;
-	Say($"weapon {c?.weapon}, noise {c?.noise}, health {c?.health}; loading {level.loading.activeSelf}; energy {energy.currentEnergy}");
+	Say($"weapon {c.weapon}, noise {c.noise}, health {c.health}; loading {level.loading.activeSelf}; energy {energy.currentEnergy}");
 }
 
 Say("\n== Level scene");
