@@ -40,7 +40,9 @@ namespace Midelio
 		
 		private void ShowBanner()
 		{
-			// Every show event sends a new request into the same view.
+			// Every show event sends a new request into the same view, made again after a destroy.
+			if(bannerView == null)
+				Start();
 			bannerView.LoadAd(CreateRequest());
 			
 			if( _advertisingManager.DebugEnabled )
@@ -70,6 +72,7 @@ namespace Midelio
 			if(bannerView != null)
 			{
 				bannerView.Destroy();
+				bannerView = null;
 			}
 			
 			if( _advertisingManager.DebugEnabled )

@@ -17,6 +17,7 @@ namespace Midelio
 		
 		private void OnEnable()
 		{
+			BFEventsAdvertising.OnShowAdmobInterstitial -= ShowAd;
 			BFEventsAdvertising.OnShowAdmobInterstitial += ShowAd;
 		}
 		
