@@ -11,7 +11,7 @@ namespace Midelio
 	{
 		public AdPosition Position;
 
-		private BFBannerView bannerView;
+		private BannerView bannerView;
 		
 		private AdvertisingManager _advertisingManager;
 		
@@ -32,7 +32,7 @@ namespace Midelio
 			string adUnitId = "ADMOB_BANNER_AD_UNIT_ID";
 
 			// Position is read once here; changing it afterwards does not move this banner.
-			bannerView = new BFBannerView(adUnitId, AdSize.SmartBanner, Position);
+			bannerView = new BannerView(adUnitId, AdSize.SmartBanner, Position);
 			
 			if( _advertisingManager.DebugEnabled )
 				Debug.Log("AdmobBanner :: Banner Created");

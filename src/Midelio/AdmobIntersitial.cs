@@ -10,7 +10,7 @@ namespace Midelio
 	/// </summary>
 	public class AdmobIntersitial : MonoBehaviour
 	{
-		private BFInstertitialAd interstitial;
+		private InterstitialAd interstitial;
 		private string adUnitId;
 
 		private AdvertisingManager _advertisingManager;
@@ -38,7 +38,7 @@ namespace Midelio
 		
 		private void CreateAd()
 		{
-			interstitial = new BFInstertitialAd(adUnitId);
+			interstitial = new InterstitialAd(adUnitId);
 			// Handlers are attached before LoadAd so a failure from this first load is reported
 			// too.
 			interstitial.AdClosed += HandleAdClosed;

@@ -1,9 +1,0 @@
-using GoogleMobileAds.Api;
-
-namespace Midelio
-{
-	public class BFInstertitialAd : InterstitialAd
-	{
-		public BFInstertitialAd(string adUnitId) : base(adUnitId) { }
-	}
-}
