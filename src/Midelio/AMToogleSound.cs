@@ -11,7 +11,7 @@ namespace Midelio
         private void Awake()
         {
 			// Set in Awake so the key is ready before Start applies the saved state.
-			PreferenceKey = BFKPreferences.PREF_SOUND_ON.ToString();
+			PreferenceKey = BFKPreferences.PREF_SOUND_ON;
 		}
 		
         private void Start()
