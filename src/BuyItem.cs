@@ -19,10 +19,9 @@ public class BuyItem : MonoBehaviour {
 		{
 				sprite = GetComponent<UI2DSprite>();
 				col = GetComponent<Collider>();
-				int v = PlayerPrefs.GetInt(key, 0);
 				// A saved level at or above this item's value counts as owned, so it is greyed
 				// out.
-				if(value <= v) 
+				if(value <= PlayerPrefs.GetInt(key, 0)) 
 				{
 						col.enabled = false;
 						sprite.alpha = 0.5f;
